@@ -1,0 +1,88 @@
+using System.Xml;
+using System.Windows.Forms;
+
+
+
+namespace TreeExXML
+{
+    class TreeExXMLCls
+    {
+        TreeView thetreeview;
+        string xmlfilepath;
+
+        //XML
+        XmlDocument textdoc;
+
+
+        public TreeExXMLCls()
+        {
+            textdoc = new XmlDocument();
+            // Disables external entity and DTD resolution, so Load reads only the given file and
+            // never fetches referenced resources.
+            textdoc.XmlResolver = null;
+        }
+
+        ~TreeExXMLCls()
+        {
+        }
+
+        public int XMLToTree(string XMLFilePath, TreeView TheTreeView)
+        {
+            thetreeview = TheTreeView;
+            xmlfilepath = XMLFilePath;
+            textdoc.Load(xmlfilepath);
+
+            XmlNode xRoot = textdoc.SelectSingleNode("Sinumerik");
+
+            TreeNode RootTreeNode = new TreeNode();
+            RootTreeNode.Text = "Sinumerik";
+            thetreeview.Nodes.Add(RootTreeNode);
+
+
+            TreeNode folderTreeNode;
+            XmlElement xmlEleOfChild;
+
+
+            // Every child of the root is cast to XmlElement, so the file must contain only
+            // elements there; a comment or text node throws InvalidCastException.
+            foreach (XmlNode xmlNodeOfChild in xRoot.ChildNodes)
+            {
+                folderTreeNode = new TreeNode();
+                xmlEleOfChild = (XmlElement)xmlNodeOfChild;
+                folderTreeNode.Text = xmlEleOfChild.GetAttribute("Title");
+                folderTreeNode.ToolTipText = xmlEleOfChild.GetAttribute("Description");
+
+                RootTreeNode.Nodes.Add(folderTreeNode);
+
+                TransXML(xmlNodeOfChild.ChildNodes, folderTreeNode);
+            }
+            return 0;
+        }
+
+        int TransXML(XmlNodeList Xmlnodes,TreeNode partrenod)
+        {
+            TreeNode folderTreeNode;
+            XmlElement xmlEleOfChild;
+            foreach (XmlNode xmlNodeOfChild in Xmlnodes)
+            {
+                folderTreeNode = new TreeNode();
+                xmlEleOfChild = (XmlElement)xmlNodeOfChild;
+                folderTreeNode.Text = xmlEleOfChild.GetAttribute("Title");
+                folderTreeNode.ToolTipText = xmlEleOfChild.GetAttribute("Description");
+                // Top-level folders get no Tag; only nested nodes carry their nodeClass string,
+                // empty when the attribute is missing.
+                folderTreeNode.Tag = xmlEleOfChild.GetAttribute("nodeClass");
+
+                partrenod.Nodes.Add(folderTreeNode);
+                // An element holding only text still has one child, a text node, and the cast in
+                // the recursive call would then throw.
+                if(xmlNodeOfChild.ChildNodes.Count>0)
+                {
+                    TransXML(xmlNodeOfChild.ChildNodes, folderTreeNode);
+                }
+            }
+            return 0;
+        }
+
+    }
+}
