@@ -43,10 +43,12 @@ namespace TreeExXML
             XmlElement xmlEleOfChild;
 
 
-            // Every child of the root is cast to XmlElement, so the file must contain only
-            // elements there; a comment or text node throws InvalidCastException.
             foreach (XmlNode xmlNodeOfChild in xRoot.ChildNodes)
             {
+                if (xmlNodeOfChild.NodeType != XmlNodeType.Element)
+                {
+                    continue;
+                }
                 folderTreeNode = new TreeNode();
                 xmlEleOfChild = (XmlElement)xmlNodeOfChild;
                 folderTreeNode.Text = xmlEleOfChild.GetAttribute("Title");
@@ -65,6 +67,10 @@ namespace TreeExXML
             XmlElement xmlEleOfChild;
             foreach (XmlNode xmlNodeOfChild in Xmlnodes)
             {
+                if (xmlNodeOfChild.NodeType != XmlNodeType.Element)
+                {
+                    continue;
+                }
                 folderTreeNode = new TreeNode();
                 xmlEleOfChild = (XmlElement)xmlNodeOfChild;
                 folderTreeNode.Text = xmlEleOfChild.GetAttribute("Title");
@@ -74,8 +80,6 @@ namespace TreeExXML
                 folderTreeNode.Tag = xmlEleOfChild.GetAttribute("nodeClass");
 
                 partrenod.Nodes.Add(folderTreeNode);
-                // An element holding only text still has one child, a text node, and the cast in
-                // the recursive call would then throw.
                 if(xmlNodeOfChild.ChildNodes.Count>0)
                 {
                     TransXML(xmlNodeOfChild.ChildNodes, folderTreeNode);

@@ -17,7 +17,7 @@ namespace TreeExXML
             TreeView treeview = new TreeView();
             new TreeExXMLCls().XMLToTree("Sinumerik.xml", treeview);
             TreeNode root = (TreeNode)Assert.Single(treeview.Nodes);
-            Assert.Equal("Sinumerik//null(Channel/Channel data/null(Axes/Axis list/Folder(X/X axis/Variable()) Spare//()) Drive/Drive data/null())", Show(root));
+            Assert.Equal("Sinumerik//null(Channel/Channel data/null(Axes/Axis list/Folder(X/X axis/Variable()) Spare//() progName//Variable()) Drive/Drive data/null())", Show(root));
         }
     }
 }
