@@ -8,9 +8,7 @@ namespace TreeExXML
         [STAThread]
         static void Main(string[] args)
         {
-            TreeView treeview = new TreeView();
-            treeview.Dock = DockStyle.Fill;
-            treeview.ShowNodeToolTips = true;
+            TreeView treeview = new TreeView { Dock = DockStyle.Fill, ShowNodeToolTips = true };
             new TreeExXMLCls().XMLToTree(args[0], treeview);
             Form form = new Form();
             form.Controls.Add(treeview);
