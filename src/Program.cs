@@ -6,13 +6,18 @@ namespace TreeExXML
     static class Program
     {
         [STAThread]
-        static void Main(string[] args)
+        static int Main(string[] args)
         {
             TreeView treeview = new TreeView { Dock = DockStyle.Fill, ShowNodeToolTips = true };
-            new TreeExXMLCls().XMLToTree(args[0], treeview);
+            if (new TreeExXMLCls().XMLToTree(args[0], treeview) != 0)
+            {
+                Console.Error.WriteLine("No Sinumerik element in " + args[0]);
+                return 1;
+            }
             Form form = new Form();
             form.Controls.Add(treeview);
             Application.Run(form);
+            return 0;
         }
     }
 }

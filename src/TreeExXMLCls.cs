@@ -33,6 +33,10 @@ namespace TreeExXML
             textdoc.Load(xmlfilepath);
 
             XmlNode xRoot = textdoc.SelectSingleNode("Sinumerik");
+            if (xRoot == null)
+            {
+                return -1;
+            }
 
             TreeNode RootTreeNode = new TreeNode();
             RootTreeNode.Text = "Sinumerik";
