@@ -65,7 +65,7 @@ namespace TreeExXML
             return 0;
         }
 
-        int TransXML(XmlNodeList Xmlnodes,TreeNode partrenod)
+        int TransXML(XmlNodeList Xmlnodes,TreeNode parentNode)
         {
             TreeNode folderTreeNode;
             XmlElement xmlEleOfChild;
@@ -83,7 +83,7 @@ namespace TreeExXML
                 // empty when the attribute is missing.
                 folderTreeNode.Tag = xmlEleOfChild.GetAttribute("nodeClass");
 
-                partrenod.Nodes.Add(folderTreeNode);
+                parentNode.Nodes.Add(folderTreeNode);
                 if(xmlNodeOfChild.ChildNodes.Count>0)
                 {
                     TransXML(xmlNodeOfChild.ChildNodes, folderTreeNode);
